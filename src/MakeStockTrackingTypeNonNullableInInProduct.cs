@@ -1,0 +1,29 @@
+namespace Migrations.SqlServer.Data.Migrations;
+
+#pragma warning disable CS8981
+#pragma warning disable IDE1006
+#pragma warning disable IDE0300
+#pragma warning disable IDE0305
+#pragma warning disable IDE0059
+#pragma warning disable IDE0028
+
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+
+using Shared.Data.DbContexts;
+
+[DbContext(typeof(AppDbContext))]
+[Migration("20250506111516_MakeStockTrackingTypeNonNullableInInProduct")]
+public partial class MakeStockTrackingTypeNonNullableInInProduct : Migration
+{
+	/// <inheritdoc />
+	protected override void Up(MigrationBuilder migrationBuilder)
+	{
+	}
+
+	/// <inheritdoc />
+	protected override void Down(MigrationBuilder migrationBuilder)
+	{
+	}
+}
