@@ -1,5 +1,6 @@
 #nullable disable
 
+using System;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -9,6 +10,9 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
+    /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250709124500_AddEggGraderProductIdToEggGraderProductMappings")]
     public partial class AddEggGraderProductIdToEggGraderProductMappings : Migration
     {
         /// <summary>
@@ -17,6 +21,44 @@ namespace Migrations.SqlServer.Data.Migrations
         /// </summary>
         public AddEggGraderProductIdToEggGraderProductMappings()
         {
+        }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<Guid>(
+                name: "EggGraderProductId",
+                table: "EggGraderProductMappings",
+                type: "uniqueidentifier",
+                nullable: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_EggGraderProductMappings_EggGraderProductId",
+                table: "EggGraderProductMappings",
+                column: "EggGraderProductId");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_EggGraderProductMappings_EggGraderProducts_EggGraderProductId",
+                table: "EggGraderProductMappings",
+                column: "EggGraderProductId",
+                principalTable: "EggGraderProducts",
+                principalColumn: "Id");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropForeignKey(
+                name: "FK_EggGraderProductMappings_EggGraderProducts_EggGraderProductId",
+                table: "EggGraderProductMappings");
+
+            migrationBuilder.DropIndex(
+                name: "IX_EggGraderProductMappings_EggGraderProductId",
+                table: "EggGraderProductMappings");
+
+            migrationBuilder.DropColumn(
+                name: "EggGraderProductId",
+                table: "EggGraderProductMappings");
         }
     }
 }

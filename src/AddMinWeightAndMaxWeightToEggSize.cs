@@ -12,5 +12,34 @@ namespace Migrations.SqlServer.Data.Migrations
     /// <inheritdoc />
     public partial class AddMinWeightAndMaxWeightToEggSize : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<decimal>(
+                name: "MinWeight",
+                table: "EggSizes",
+                type: "decimal(18,2)",
+                nullable: false,
+                defaultValue: 0m);
+
+            migrationBuilder.AddColumn<decimal>(
+                name: "MaxWeight",
+                table: "EggSizes",
+                type: "decimal(18,2)",
+                nullable: false,
+                defaultValue: 0m);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "MinWeight",
+                table: "EggSizes");
+
+            migrationBuilder.DropColumn(
+                name: "MaxWeight",
+                table: "EggSizes");
+        }
     }
 }

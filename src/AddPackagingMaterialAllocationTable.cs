@@ -1,3 +1,4 @@
+using System;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
@@ -10,5 +11,50 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250429134305_AddPackagingMaterialAllocationTable")]
     public partial class AddPackagingMaterialAllocationTable : Microsoft.EntityFrameworkCore.Migrations.Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.CreateTable(
+                name: "PackagingMaterialAllocations",
+                columns: table => new
+                {
+                    Id = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
+                    DocumentId = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
+                    PackagingMaterialId = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
+                    Quantity = table.Column<decimal>(type: "decimal(18,2)", nullable: false),
+                    CreatedAt = table.Column<DateTime>(type: "datetime2", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_PackagingMaterialAllocations", x => x.Id);
+                    table.ForeignKey(
+                        name: "FK_PackagingMaterialAllocations_InputDocuments_DocumentId",
+                        column: x => x.DocumentId,
+                        principalTable: "InputDocuments",
+                        principalColumn: "Id");
+                    table.ForeignKey(
+                        name: "FK_PackagingMaterialAllocations_PackagingMaterials_PackagingMaterialId",
+                        column: x => x.PackagingMaterialId,
+                        principalTable: "PackagingMaterials",
+                        principalColumn: "Id");
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PackagingMaterialAllocations_DocumentId",
+                table: "PackagingMaterialAllocations",
+                column: "DocumentId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PackagingMaterialAllocations_PackagingMaterialId",
+                table: "PackagingMaterialAllocations",
+                column: "PackagingMaterialId");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "PackagingMaterialAllocations");
+        }
     }
 }

@@ -1,11 +1,15 @@
 using System;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
 
 #nullable disable
 
 namespace Migrations.SqlServer.Data.Migrations
 {
     /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250415080000_HandlingUnitProductTable")]
     public partial class HandlingUnitProductTable : Migration
     {
         /// <inheritdoc />

@@ -20,10 +20,26 @@ public partial class MakeStockTrackingTypeNonNullableInInProduct : Migration
 	/// <inheritdoc />
 	protected override void Up(MigrationBuilder migrationBuilder)
 	{
+		migrationBuilder.AlterColumn<int>(
+			name: "StockTrackingType",
+			table: "InProducts",
+			type: "int",
+			nullable: false,
+			defaultValue: 0,
+			oldClrType: typeof(int),
+			oldType: "int",
+			oldNullable: true);
 	}
 
 	/// <inheritdoc />
 	protected override void Down(MigrationBuilder migrationBuilder)
 	{
+		migrationBuilder.AlterColumn<int>(
+			name: "StockTrackingType",
+			table: "InProducts",
+			type: "int",
+			nullable: true,
+			oldClrType: typeof(int),
+			oldType: "int");
 	}
 }

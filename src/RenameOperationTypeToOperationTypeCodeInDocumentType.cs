@@ -11,5 +11,22 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250616171500_RenameOperationTypeToOperationTypeCodeInDocumentType")]
     public partial class RenameOperationTypeToOperationTypeCodeInDocumentType : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(
+                name: "OperationType",
+                table: "DocumentTypes",
+                newName: "OperationTypeCode");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(
+                name: "OperationTypeCode",
+                table: "DocumentTypes",
+                newName: "OperationType");
+        }
     }
 }
