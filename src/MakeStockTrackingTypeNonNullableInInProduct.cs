@@ -1,12 +1,5 @@
 namespace Migrations.SqlServer.Data.Migrations;
 
-#pragma warning disable CS8981
-#pragma warning disable IDE1006
-#pragma warning disable IDE0300
-#pragma warning disable IDE0305
-#pragma warning disable IDE0059
-#pragma warning disable IDE0028
-
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Infrastructure;

@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
-using Migrations.SqlServer.Data.Migrations;
 using Shared.Data.DbContexts;
 
 #nullable disable
