@@ -2,6 +2,7 @@ using System;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Metadata;
+using Shared.Data.DbContexts;
 
 #nullable disable
 
@@ -11,7 +12,7 @@ using Microsoft.EntityFrameworkCore.Metadata;
 namespace Migrations.SqlServer.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(global::Shared.Data.DbContexts.AppDbContext))]
+    [DbContext(typeof(AppDbContext))]
     [Migration("20250709120309_CreateEggGraderProduct")]
     public partial class CreateEggGraderProduct : Migration
     {
