@@ -7,9 +7,9 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
+    /// <inheritdoc />
     [DbContext(typeof(AppDbContext))]
     [Migration("20250711153757_AddMinWeightAndMaxWeightToEggSize")]
-    /// <inheritdoc />
     public partial class AddMinWeightAndMaxWeightToEggSize : Migration
     {
         /// <inheritdoc />

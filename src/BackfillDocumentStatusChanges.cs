@@ -12,7 +12,7 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250801110920_BackfillDocumentStatusChanges")]
     public class BackfillDocumentStatusChanges : Migration
     {
-/// <inheritdoc />
+        /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             // Inserts one status row, order 0, only for documents with no DocumentStatusChanges
